@@ -1,0 +1,6 @@
+namespace clipdiff
+{
+	internal class LVInfo
+	{
+	}
+}
