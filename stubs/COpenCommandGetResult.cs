@@ -1,4 +1,4 @@
-// Stand-in for the outside class COpenCommandGetResult: runs a program and collects what it writes.
+// Stand-in for the outside class: runs a program, collects its output.
 using System.Diagnostics;
 using System.Text;
 

@@ -4,15 +4,12 @@ using System.Windows.Forms;
 
 internal class Tests
 {
-	static int passed, failed;
+	static int total, failed;
 
 	static void Check(string name, bool ok)
 	{
-		if (ok)
-		{
-			passed++;
-		}
-		else
+		total++;
+		if (!ok)
 		{
 			failed++;
 			Console.WriteLine("FAIL " + name);
@@ -22,9 +19,7 @@ internal class Tests
 	static int Main()
 	{
 		ListViewItem item = new ListViewItem(new string[] { "a1", "b2" });
-		Check("own text", Module1.ListViewItemContainsText(item, "1"));
-		Check("later cell", Module1.ListViewItemContainsText(item, "b"));
-		Check("nowhere", !Module1.ListViewItemContainsText(item, "c"));
+		Check("row text", Module1.ListViewItemContainsText(item, "1") && Module1.ListViewItemContainsText(item, "b") && !Module1.ListViewItemContainsText(item, "c"));
 
 		Check("hex", Module1.ParseDigitChar((sbyte)'7') == 7 && Module1.ParseDigitChar((sbyte)'B') == 11 && Module1.ParseDigitChar((sbyte)'f') == 15);
 		Check("non-hex", Module1.ParseDigitChar((sbyte)'g') == 16);
@@ -34,27 +29,24 @@ internal class Tests
 		Check("command", output == "\u00e9" && error == "x");
 
 		ListView lv = new ListView();
-		clipdiff.LVInfo info = new clipdiff.LVInfo();
-		lv.Tag = info;
-		Check("tag", Module1.GetListViewInfo(lv) == info);
+		lv.Tag = new clipdiff.LVInfo();
+		Check("tag", Module1.GetListViewInfo(lv) == lv.Tag);
 		lv.Tag = null;
 		Check("null tag", Module1.GetListViewInfo(lv) == null);
 		lv.Tag = "x";
-		bool thrown = false;
 		try
 		{
 			Module1.GetListViewInfo(lv);
+			Check("other tag", false);
 		}
 		catch (InvalidCastException)
 		{
-			thrown = true;
+			Check("other tag", true);
 		}
-		Check("other tag", thrown);
 
-		Check("label", Module1.FormatIndexLabel(2, 10) == "00013");
-		Check("negative row", Module1.FormatIndexLabel(-1, 0) == " ");
+		Check("label", Module1.FormatIndexLabel(2, 10) == "00013" && Module1.FormatIndexLabel(-1, 0) == " ");
 
-		Console.WriteLine(passed + " passed, " + failed + " failed");
+		Console.WriteLine(total - failed + " passed, " + failed + " failed");
 		return failed > 0 ? 1 : 0;
 	}
 }
