@@ -1,11 +1,9 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 
 internal partial class Module1
 {
-	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ListViewItemContainsText(ListViewItem item, string text)
 	{
 		bool result;
