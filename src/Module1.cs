@@ -13,16 +13,16 @@ internal partial class Module1
 		}
 		else
 		{
-			int num = 0;
+			int index = 0;
 			int count = item.SubItems.Count;
 			if (0 < count)
 			{
 				// SubItems[0] is the item's own text, so the first pass repeats the check above; a
 				// match in any cell returns true.
-				while (item.SubItems[num].Text.IndexOf(text) < 0)
+				while (item.SubItems[index].Text.IndexOf(text) < 0)
 				{
-					num++;
-					if (num >= count)
+					index++;
+					if (index >= count)
 					{
 						return false;
 					}
