@@ -83,8 +83,7 @@ internal partial class Module1
 		{
 			// This gives a one-based label, e.g. i=2 and index=10 give "00013". Values above 99999
 			// print more than five digits.
-			int value = i + index + 1;
-			result = value.ToString("00000");
+			result = (i + index + 1).ToString("00000");
 		}
 		return result;
 	}
